@@ -1,0 +1,295 @@
+// Stand-in for the control library that the dialog's using lines name (see README.md):
+// the toolbars manager, its tools and dock areas, on plain Windows Forms menus and tool strips.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinToolbars
+{
+	public enum ToolbarStyle { Default, Office2000, OfficeXP, Office2003 }
+
+	public enum ToolDisplayStyle { DefaultForToolType, ImageAndText }
+
+	public enum DockedPosition { Left, Right, Top, Bottom }
+
+	public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
+
+	public delegate void BeforeToolDropdownEventHandler(object sender, BeforeToolDropdownEventArgs e);
+
+	public class ToolClickEventArgs : EventArgs
+	{
+		public ToolClickEventArgs(ToolBase tool)
+		{
+			this.Tool = tool;
+		}
+
+		public ToolBase Tool { get; private set; }
+	}
+
+	public class BeforeToolDropdownEventArgs : EventArgs
+	{
+		public BeforeToolDropdownEventArgs(ToolBase tool)
+		{
+			this.Tool = tool;
+		}
+
+		public ToolBase Tool { get; private set; }
+	}
+
+	#region Tool properties
+	public class AppearancesSmall
+	{
+		private Appearance appearance = new Appearance();
+
+		public Appearance Appearance
+		{
+			get { return this.appearance; }
+			set { this.appearance = value; }
+		}
+	}
+
+	/// <summary>
+	/// What a root tool and every instance of it share; each menu or toolbar item that shows
+	/// the tool follows its Enabled.
+	/// </summary>
+	public class SharedProps
+	{
+		internal readonly List<ToolStripItem> Items		= new List<ToolStripItem>();
+		private readonly AppearancesSmall appearancesSmall	= new AppearancesSmall();
+		private bool enabled								= true;
+
+		public string Caption { get; set; }
+		public string ToolTipText { get; set; }
+		public ToolDisplayStyle DisplayStyle { get; set; }
+		public Shortcut Shortcut { get; set; }
+
+		public AppearancesSmall AppearancesSmall { get { return this.appearancesSmall; } }
+
+		public bool Enabled
+		{
+			get { return this.enabled; }
+			set
+			{
+				this.enabled = value;
+				foreach (ToolStripItem item in this.Items)
+					item.Enabled = value;
+			}
+		}
+	}
+
+	public class InstanceProps
+	{
+		public bool IsFirstInGroup { get; set; }
+	}
+	#endregion // Tool properties
+
+	#region Tools
+	public abstract class ToolBase
+	{
+		private readonly InstanceProps instanceProps = new InstanceProps();
+
+		protected ToolBase(string key)
+		{
+			this.Key			= key;
+			this.SharedProps	= new SharedProps();
+		}
+
+		public string Key { get; private set; }
+
+		public SharedProps SharedProps { get; internal set; }
+
+		public InstanceProps InstanceProps { get { return this.instanceProps; } }
+	}
+
+	public class ButtonTool : ToolBase
+	{
+		public ButtonTool(string key) : base(key) { }
+	}
+
+	public class PopupMenuTool : ToolBase
+	{
+		private readonly ToolsCollection tools = new ToolsCollection();
+
+		public PopupMenuTool(string key) : base(key) { }
+
+		public ToolsCollection Tools { get { return this.tools; } }
+	}
+
+	public class ToolsCollection : List<ToolBase>
+	{
+		public ToolBase this[string key] { get { return this.Find(tool => tool.Key == key); } }
+	}
+	#endregion // Tools
+
+	#region UltraToolbar
+	public class UltraToolbar
+	{
+		private readonly ToolsCollection nonInheritedTools = new ToolsCollection();
+
+		public UltraToolbar(string key)
+		{
+			this.Key			= key;
+			this.DockedPosition	= DockedPosition.Top;
+		}
+
+		public string Key { get; private set; }
+		public string Text { get; set; }
+		public bool IsMainMenuBar { get; set; }
+		public int DockedColumn { get; set; }
+		public int DockedRow { get; set; }
+		public DockedPosition DockedPosition { get; set; }
+
+		public ToolsCollection NonInheritedTools { get { return this.nonInheritedTools; } }
+	}
+	#endregion // UltraToolbar
+
+	#region UltraToolbarsManager
+	/// <summary>
+	/// Holds the root tools and the toolbars; a tool put in a toolbar or a popup menu is an
+	/// instance of the root tool with its key and shares that root's SharedProps.
+	/// </summary>
+	public class UltraToolbarsManager : Component, ISupportInitialize
+	{
+		private readonly List<UltraToolbar> toolbars	= new List<UltraToolbar>();
+		private readonly ToolsCollection tools		= new ToolsCollection();
+
+		public event ToolClickEventHandler ToolClick;
+		public event BeforeToolDropdownEventHandler BeforeToolDropdown;
+
+		public UltraToolbarsManager(IContainer container)
+		{
+			container.Add(this);
+		}
+
+		public Control DockWithinContainer { get; set; }
+		public Type DockWithinContainerBaseType { get; set; }
+		public int DesignerFlags { get; set; }
+		public Color ImageTransparentColor { get; set; }
+		public int ShowFullMenusDelay { get; set; }
+		public ToolbarStyle Style { get; set; }
+
+		public List<UltraToolbar> Toolbars { get { return this.toolbars; } }
+
+		public ToolsCollection Tools { get { return this.tools; } }
+
+		public void BeginInit() { }
+
+		/// <summary>
+		/// Joins each instance to its root tool, then fills the container's dock areas.
+		/// </summary>
+		public void EndInit()
+		{
+			foreach (UltraToolbar toolbar in this.toolbars)
+				this.JoinInstances(toolbar.NonInheritedTools);
+			foreach (ToolBase tool in this.tools)
+			{
+				if (tool is PopupMenuTool)
+					this.JoinInstances(((PopupMenuTool)tool).Tools);
+			}
+			foreach (Control control in this.DockWithinContainer.Controls)
+			{
+				UltraToolbarsDockArea dockArea = control as UltraToolbarsDockArea;
+				if (null != dockArea && dockArea.ToolbarsManager == this)
+					dockArea.ShowToolbars();
+			}
+		}
+
+		private void JoinInstances(ToolsCollection instances)
+		{
+			foreach (ToolBase instance in instances)
+				instance.SharedProps = this.tools[instance.Key].SharedProps;
+		}
+
+		/// <summary>
+		/// An item that shows the instance: a menu with the root's tools, or a button that
+		/// raises ToolClick.
+		/// </summary>
+		internal ToolStripItem CreateItem(ToolBase instance, bool inMenu)
+		{
+			SharedProps sharedProps	= instance.SharedProps;
+			PopupMenuTool popupMenu	= this.tools[instance.Key] as PopupMenuTool;
+			ToolStripItem item;
+			if (null != popupMenu)
+			{
+				ToolStripMenuItem menuItem = new ToolStripMenuItem(sharedProps.Caption);
+				foreach (ToolBase tool in popupMenu.Tools)
+				{
+					if (tool.InstanceProps.IsFirstInGroup && menuItem.DropDownItems.Count > 0)
+						menuItem.DropDownItems.Add(new ToolStripSeparator());
+					menuItem.DropDownItems.Add(this.CreateItem(tool, true));
+				}
+				menuItem.DropDownOpening += delegate
+				{
+					if (null != this.BeforeToolDropdown)
+						this.BeforeToolDropdown(this, new BeforeToolDropdownEventArgs(instance));
+				};
+				item = menuItem;
+			}
+			else
+			{
+				if (inMenu)
+					item = new ToolStripMenuItem(sharedProps.Caption, null, null, (Keys)sharedProps.Shortcut);
+				else
+					item = new ToolStripButton(sharedProps.Caption);
+				item.Click += delegate
+				{
+					if (null != this.ToolClick)
+						this.ToolClick(this, new ToolClickEventArgs(instance));
+				};
+			}
+			item.Image			= sharedProps.AppearancesSmall.Appearance.Image as Image;
+			item.ToolTipText	= sharedProps.ToolTipText;
+			item.Enabled		= sharedProps.Enabled;
+			sharedProps.Items.Add(item);
+			return item;
+		}
+	}
+	#endregion // UltraToolbarsManager
+
+	#region UltraToolbarsDockArea
+	/// <summary>
+	/// Docked to its side of the form, it shows the manager's toolbars that dock there: the
+	/// main menu bar as a menu strip, the others as tool strips.
+	/// </summary>
+	public class UltraToolbarsDockArea : Panel
+	{
+		private DockedPosition dockedPosition;
+
+		public UltraToolbarsManager ToolbarsManager { get; set; }
+
+		public DockedPosition DockedPosition
+		{
+			get { return this.dockedPosition; }
+			set
+			{
+				this.dockedPosition = value;
+				this.Dock			= (DockStyle)Enum.Parse(typeof(DockStyle), value.ToString());
+			}
+		}
+
+		internal void ShowToolbars()
+		{
+			foreach (UltraToolbar toolbar in this.ToolbarsManager.Toolbars)
+			{
+				if (toolbar.DockedPosition != this.dockedPosition)
+					continue;
+				ToolStrip strip = toolbar.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
+				strip.Text		= toolbar.Text;
+				foreach (ToolBase tool in toolbar.NonInheritedTools)
+				{
+					if (tool.InstanceProps.IsFirstInGroup && strip.Items.Count > 0)
+						strip.Items.Add(new ToolStripSeparator());
+					strip.Items.Add(this.ToolbarsManager.CreateItem(tool, false));
+				}
+				// Docked strips stack in the reverse order of the controls, so each new one goes first.
+				this.Controls.Add(strip);
+				strip.BringToFront();
+				if (toolbar.IsMainMenuBar)
+					((Form)this.ToolbarsManager.DockWithinContainer).MainMenuStrip = (MenuStrip)strip;
+			}
+		}
+	}
+	#endregion // UltraToolbarsDockArea
+}
