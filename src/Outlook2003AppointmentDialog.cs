@@ -1009,7 +1009,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 				this.lblStatus.Text = APPOINTMENT_IN_THE_PAST;
 			else if (null != this.calendarInfo &&
 					this.calendarInfo.GetAppointmentsInRange(
-					appointment.StartDateTime, appointment.EndDateTime).Count > 0)
+					appointment.StartDateTime, appointment.EndDateTime).Count > (this.isExistingAppointment ? 1 : 0))
 				this.lblStatus.Text = APPOINTMENT_CONFLICTS;
 			else
 			{
