@@ -1164,7 +1164,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 
 			
 			IDataObject dataObject	= Clipboard.GetDataObject();
-			bool textIsPasteable	= dataObject.GetDataPresent(typeof(System.String));
+			bool textIsPasteable	= null != dataObject && dataObject.GetDataPresent(typeof(System.String));
 			// Cut and Copy need a selection, and Paste needs string data on the clipboard.
 			if (textBox.SelectionLength > 0)
 			{
