@@ -177,10 +177,14 @@ namespace Infragistics.Win.UltraWinToolbars
 		public void BeginInit() { }
 
 		/// <summary>
-		/// Joins each instance to its root tool, then fills the container's dock areas.
+		/// Joins each instance to its root tool, fills the container's dock areas, and watches
+		/// the form's keys for the tools' shortcuts.
 		/// </summary>
 		public void EndInit()
 		{
+			Form form			= (Form)this.DockWithinContainer;
+			form.KeyPreview		= true;
+			form.KeyDown		+= new KeyEventHandler(this.form_KeyDown);
 			foreach (UltraToolbar toolbar in this.toolbars)
 				this.JoinInstances(toolbar.NonInheritedTools);
 			foreach (ToolBase tool in this.tools)
@@ -194,6 +198,24 @@ namespace Infragistics.Win.UltraWinToolbars
 				if (null != dockArea && dockArea.ToolbarsManager == this)
 					dockArea.ShowToolbars();
 			}
+		}
+
+		/// <summary>
+		/// Pressing an enabled tool's shortcut raises ToolClick, as choosing the tool does.
+		/// </summary>
+		private void form_KeyDown(object sender, KeyEventArgs e)
+		{
+			ToolBase tool = this.tools.Find(root => root.SharedProps.Shortcut != Shortcut.None && (Keys)root.SharedProps.Shortcut == e.KeyData);
+			if (null == tool || !tool.SharedProps.Enabled)
+				return;
+			e.SuppressKeyPress = true;
+			this.OnToolClick(tool);
+		}
+
+		private void OnToolClick(ToolBase tool)
+		{
+			if (null != this.ToolClick)
+				this.ToolClick(this, new ToolClickEventArgs(tool));
 		}
 
 		private void JoinInstances(ToolsCollection instances)
@@ -230,14 +252,15 @@ namespace Infragistics.Win.UltraWinToolbars
 			else
 			{
 				if (inMenu)
-					item = new ToolStripMenuItem(sharedProps.Caption, null, null, (Keys)sharedProps.Shortcut);
+				{
+					ToolStripMenuItem menuItem = new ToolStripMenuItem(sharedProps.Caption);
+					if (sharedProps.Shortcut != Shortcut.None)
+						menuItem.ShortcutKeyDisplayString = TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString((Keys)sharedProps.Shortcut);
+					item = menuItem;
+				}
 				else
 					item = new ToolStripButton(sharedProps.Caption);
-				item.Click += delegate
-				{
-					if (null != this.ToolClick)
-						this.ToolClick(this, new ToolClickEventArgs(instance));
-				};
+				item.Click += delegate { this.OnToolClick(instance); };
 			}
 			item.Image			= sharedProps.AppearancesSmall.Appearance.Image as Image;
 			item.ToolTipText	= sharedProps.ToolTipText;
