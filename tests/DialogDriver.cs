@@ -85,6 +85,15 @@ sealed class DialogDriver : IDisposable
 		timer.Start();
 	}
 
+	/// <summary>
+	/// Raises KeyDown on the control as a key pressed while it has the focus does.
+	/// </summary>
+	public static void KeyDown(Control control, Keys keys)
+	{
+		typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(keys) });
+		Application.DoEvents();
+	}
+
 	public static string MessageText(Form messageBox)
 	{
 		return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(messageBox);

@@ -165,7 +165,7 @@ public class DialogTests
 			Assert.True(d.Dialog.Visible);
 
 			d.WhenModal(box => DialogDriver.Press(box, "Yes"));
-			d.Click("File/Delete");
+			DialogDriver.KeyDown(d.Dialog, Keys.Control | Keys.D);
 			Assert.False(d.Calendar.Appointments.Contains(appointment));
 			Assert.False(d.Dialog.Visible);
 		}
@@ -343,8 +343,7 @@ public class DialogTests
 			foreach (string text in typed)
 			{
 				location.Text = text;
-				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.Invoke(location, new object[] { new KeyEventArgs(Keys.Return) });
+				DialogDriver.KeyDown(location, Keys.Return);
 			}
 			Assert.Equal(new[] { "Room 2", "Room 3", "Room 4", "Room 5", "Room 6" }, Enumerable.Range(0, location.Items.Count).Select(i => location.Items[i].ToString()));
 			d.Click("File/Close");
