@@ -192,7 +192,7 @@ namespace Infragistics.Win.UltraWinToolbars
 				if (tool is PopupMenuTool)
 					this.JoinInstances(((PopupMenuTool)tool).Tools);
 			}
-			foreach (Control control in this.DockWithinContainer.Controls)
+			foreach (Control control in form.Controls)
 			{
 				UltraToolbarsDockArea dockArea = control as UltraToolbarsDockArea;
 				if (null != dockArea && dockArea.ToolbarsManager == this)
@@ -225,10 +225,23 @@ namespace Infragistics.Win.UltraWinToolbars
 		}
 
 		/// <summary>
+		/// Adds an item for each instance, with a separator before each that starts a group.
+		/// </summary>
+		internal void AddItems(ToolStripItemCollection items, ToolsCollection instances, bool inMenu)
+		{
+			foreach (ToolBase instance in instances)
+			{
+				if (instance.InstanceProps.IsFirstInGroup && items.Count > 0)
+					items.Add(new ToolStripSeparator());
+				items.Add(this.CreateItem(instance, inMenu));
+			}
+		}
+
+		/// <summary>
 		/// An item that shows the instance: a menu with the root's tools, or a button that
 		/// raises ToolClick.
 		/// </summary>
-		internal ToolStripItem CreateItem(ToolBase instance, bool inMenu)
+		private ToolStripItem CreateItem(ToolBase instance, bool inMenu)
 		{
 			SharedProps sharedProps	= instance.SharedProps;
 			PopupMenuTool popupMenu	= this.tools[instance.Key] as PopupMenuTool;
@@ -236,12 +249,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			if (null != popupMenu)
 			{
 				ToolStripMenuItem menuItem = new ToolStripMenuItem(sharedProps.Caption);
-				foreach (ToolBase tool in popupMenu.Tools)
-				{
-					if (tool.InstanceProps.IsFirstInGroup && menuItem.DropDownItems.Count > 0)
-						menuItem.DropDownItems.Add(new ToolStripSeparator());
-					menuItem.DropDownItems.Add(this.CreateItem(tool, true));
-				}
+				this.AddItems(menuItem.DropDownItems, popupMenu.Tools, true);
 				menuItem.DropDownOpening += delegate
 				{
 					if (null != this.BeforeToolDropdown)
@@ -300,12 +308,7 @@ namespace Infragistics.Win.UltraWinToolbars
 					continue;
 				ToolStrip strip = toolbar.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
 				strip.Text		= toolbar.Text;
-				foreach (ToolBase tool in toolbar.NonInheritedTools)
-				{
-					if (tool.InstanceProps.IsFirstInGroup && strip.Items.Count > 0)
-						strip.Items.Add(new ToolStripSeparator());
-					strip.Items.Add(this.ToolbarsManager.CreateItem(tool, false));
-				}
+				this.ToolbarsManager.AddItems(strip.Items, toolbar.NonInheritedTools, false);
 				// Docked strips stack in the reverse order of the controls, so each new one goes first.
 				this.Controls.Add(strip);
 				strip.BringToFront();
