@@ -1248,7 +1248,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 			// CreateSubKey opens the key, or creates it if it is missing. This makes the
 			// LocationList key exist from the first time the dialog is shown. Each location is
 			// stored as a subkey name, not as a value.
-			key							= Registry.LocalMachine.CreateSubKey(APP_REGISTRY_PATH + "\\LocationList");
+			key							= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH + "\\LocationList");
 
 			string[] locations	= key.GetSubKeyNames();
 			string location		= null;
@@ -1258,6 +1258,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 				if (null != location)
 					this.cboLocation.Items.Add(location);
 			}
+			key.Close();
 		}
 		#endregion
 		#region SaveLocationsToRegistry
@@ -1268,7 +1269,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 			// creates it when the dialog is shown.
 			ClearLocationsFromRegistry();
 			RegistryKey key				= null;
-			key							= Registry.LocalMachine.CreateSubKey(APP_REGISTRY_PATH);
+			key							= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH);
 			RegistryKey locationsKey	= key.CreateSubKey("LocationList");
 
             for (int i = 0; i < this.cboLocation.Items.Count; i++)
@@ -1276,16 +1277,19 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 				ValueListItem item = this.cboLocation.Items[i];
 				// Locations are added to the combo as strings, so DataValue is the location text,
 				// and that text becomes the subkey name.
-				locationsKey.CreateSubKey(item.DataValue as string);
+				locationsKey.CreateSubKey(item.DataValue as string).Close();
 			}
+			locationsKey.Close();
+			key.Close();
 		}
 		#endregion // SaveLocationsToRegistry
 		#region ClearLocationsFromRegistry
 		private void ClearLocationsFromRegistry()
 		{
 			RegistryKey key				= null;
-			key							= Registry.LocalMachine.CreateSubKey(APP_REGISTRY_PATH);
+			key							= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH);
 			key.DeleteSubKeyTree("LocationList");
+			key.Close();
 		}
 		#endregion // ClearLocationsFromRegistry
 		#endregion // User Defined Methods

@@ -334,7 +334,8 @@ public class DialogTests
 	[Fact]
 	public void Locations_EnterAddsNewOnesUpToFiveAndTheyAreOfferedNextTime()
 	{
-		Registry.LocalMachine.CreateSubKey(@"Software\Infragistics\Outlook2003AppointmentDialog").DeleteSubKeyTree("LocationList", false);
+		string path = @"Software\Infragistics\Outlook2003AppointmentDialog";
+		Registry.CurrentUser.CreateSubKey(path).DeleteSubKeyTree("LocationList", false);
 		DateTime start = DialogDriver.Tomorrow(9);
 		string[] typed = { "Room 1", "Room 2", "Room 3", "Room 2", "Room 4", "Room 5", "Room 6" };
 		using (DialogDriver d = new DialogDriver().Open(new Appointment(start, start.AddHours(1))))
@@ -348,6 +349,8 @@ public class DialogTests
 			Assert.Equal(new[] { "Room 2", "Room 3", "Room 4", "Room 5", "Room 6" }, Enumerable.Range(0, location.Items.Count).Select(i => location.Items[i].ToString()));
 			d.Click("File/Close");
 		}
+		// The list is the user's own: a standard user may not write the machine-wide hive.
+		Assert.Equal(5, Registry.CurrentUser.OpenSubKey(path + @"\LocationList").SubKeyCount);
 		using (DialogDriver d = new DialogDriver().Open(new Appointment(start, start.AddHours(1))))
 		{
 			UltraComboEditor location = d.Control<UltraComboEditor>("cboLocation");
