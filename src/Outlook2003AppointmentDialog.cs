@@ -1497,6 +1497,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 				extendedAppointmentInfo.PlayReminderSound	= dialog.PlaySound;
 				this.appointment.Tag						= extendedAppointmentInfo;
 			}
+			dialog.Dispose();
 		}
 		#endregion // cmdReminder_Click
 		#region ultraTabControl1_SelectedTabChanged
