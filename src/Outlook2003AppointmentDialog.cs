@@ -44,7 +44,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
         private Infragistics.Win.UltraWinEditors.UltraComboEditor cboStartTime;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor cboEndTime;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkAllDayEvent;
-        private Infragistics.Win.Misc.UltraLabel ultraLabel2;
+        private Infragistics.Win.Misc.UltraLabel lblSeparator2;
         private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkReminder;
         private Infragistics.Win.Misc.UltraLabel lblBarColor;
         private Infragistics.Win.UltraWinEditors.UltraColorPicker clrBarColor;
@@ -64,7 +64,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 		private System.Windows.Forms.ColumnHeader allDayEvent;
 		private System.Windows.Forms.ListView lvwScheduling;
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor txtRemarks;
-		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+		private Infragistics.Win.Misc.UltraLabel lblRemarks;
         #endregion
 		#region Messages and Exceptions
 		private static readonly string APPOINTMENT_IN_THE_PAST 							= "This appointment occurs in the past.";
@@ -161,14 +161,14 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
             Infragistics.Win.UltraWinTabControl.UltraTab schedulingTab = new Infragistics.Win.UltraWinTabControl.UltraTab();
             this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.txtRemarks = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
-            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.lblRemarks = new Infragistics.Win.Misc.UltraLabel();
             this.txtDescription = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
             this.clrBarColor = new Infragistics.Win.UltraWinEditors.UltraColorPicker();
             this.lblBarColor = new Infragistics.Win.Misc.UltraLabel();
             this.cmdReminder = new Infragistics.Win.Misc.UltraButton();
             this.cboReminder = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.chkReminder = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-            this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
+            this.lblSeparator2 = new Infragistics.Win.Misc.UltraLabel();
             this.chkAllDayEvent = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.cboEndTime = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
             this.cboStartTime = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
@@ -224,14 +224,14 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
             // ultraTabPageControl1
             // 
             this.ultraTabPageControl1.Controls.Add(this.txtRemarks);
-            this.ultraTabPageControl1.Controls.Add(this.ultraLabel1);
+            this.ultraTabPageControl1.Controls.Add(this.lblRemarks);
             this.ultraTabPageControl1.Controls.Add(this.txtDescription);
             this.ultraTabPageControl1.Controls.Add(this.clrBarColor);
             this.ultraTabPageControl1.Controls.Add(this.lblBarColor);
             this.ultraTabPageControl1.Controls.Add(this.cmdReminder);
             this.ultraTabPageControl1.Controls.Add(this.cboReminder);
             this.ultraTabPageControl1.Controls.Add(this.chkReminder);
-            this.ultraTabPageControl1.Controls.Add(this.ultraLabel2);
+            this.ultraTabPageControl1.Controls.Add(this.lblSeparator2);
             this.ultraTabPageControl1.Controls.Add(this.chkAllDayEvent);
             this.ultraTabPageControl1.Controls.Add(this.cboEndTime);
             this.ultraTabPageControl1.Controls.Add(this.cboStartTime);
@@ -261,15 +261,15 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
             this.txtRemarks.Size = new System.Drawing.Size(162, 21);
             this.txtRemarks.TabIndex = 20;
             // 
-            // ultraLabel1
+            // lblRemarks
             // 
-            this.ultraLabel1.AutoSize = true;
-            this.ultraLabel1.BackColorInternal = System.Drawing.Color.Transparent;
-            this.ultraLabel1.Location = new System.Drawing.Point(445, 155);
-            this.ultraLabel1.Name = "ultraLabel1";
-            this.ultraLabel1.Size = new System.Drawing.Size(47, 15);
-            this.ultraLabel1.TabIndex = 19;
-            this.ultraLabel1.Text = "Remarks";
+            this.lblRemarks.AutoSize = true;
+            this.lblRemarks.BackColorInternal = System.Drawing.Color.Transparent;
+            this.lblRemarks.Location = new System.Drawing.Point(445, 155);
+            this.lblRemarks.Name = "lblRemarks";
+            this.lblRemarks.Size = new System.Drawing.Size(47, 15);
+            this.lblRemarks.TabIndex = 19;
+            this.lblRemarks.Text = "Remarks";
             // 
             // txtDescription
             // 
@@ -339,16 +339,16 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
             this.chkReminder.UseMnemonics = true;
             this.chkReminder.CheckedChanged += new System.EventHandler(this.chkReminder_CheckedChanged);
             // 
-            // ultraLabel2
+            // lblSeparator2
             // 
-            this.ultraLabel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.lblSeparator2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.BackColor = System.Drawing.SystemColors.ControlDark;
-            this.ultraLabel2.Appearance = appearance2;
-            this.ultraLabel2.Location = new System.Drawing.Point(16, 188);
-            this.ultraLabel2.Name = "ultraLabel2";
-            this.ultraLabel2.Size = new System.Drawing.Size(676, 1);
-            this.ultraLabel2.TabIndex = 15;
+            this.lblSeparator2.Appearance = appearance2;
+            this.lblSeparator2.Location = new System.Drawing.Point(16, 188);
+            this.lblSeparator2.Name = "lblSeparator2";
+            this.lblSeparator2.Size = new System.Drawing.Size(676, 1);
+            this.lblSeparator2.TabIndex = 15;
             // 
             // chkAllDayEvent
             // 
