@@ -802,7 +802,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 			//
 			if (null != this.appointment)
 			{
-				// Set dialog title based on appintmentIsPersisted and whether or not it's an 
+				// Set dialog title based on isExistingAppointment and whether or not it's an 
 				// all-day event.
 				//
 				if (isExistingAppointment)
@@ -1244,17 +1244,15 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 		{
 			this.cboLocation.Items.Clear();
 
-			RegistryKey key				= null;
 			// CreateSubKey opens the key, or creates it if it is missing. This makes the
 			// LocationList key exist from the first time the dialog is shown. Each location is
 			// stored as a subkey name, not as a value.
-			key							= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH + "\\LocationList");
+			RegistryKey key				= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH + "\\LocationList");
 
 			string[] locations	= key.GetSubKeyNames();
-			string location		= null;
             for (int i = 0; i < locations.Length; i++)
 			{
-				location = locations[i];
+				string location = locations[i];
 				if (null != location)
 					this.cboLocation.Items.Add(location);
 			}
@@ -1268,8 +1266,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 			// combo. DeleteSubKeyTree throws if LocationList is missing, and PopulateLocationCombo
 			// creates it when the dialog is shown.
 			ClearLocationsFromRegistry();
-			RegistryKey key				= null;
-			key							= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH);
+			RegistryKey key				= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH);
 			RegistryKey locationsKey	= key.CreateSubKey("LocationList");
 
             for (int i = 0; i < this.cboLocation.Items.Count; i++)
@@ -1286,8 +1283,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 		#region ClearLocationsFromRegistry
 		private void ClearLocationsFromRegistry()
 		{
-			RegistryKey key				= null;
-			key							= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH);
+			RegistryKey key				= Registry.CurrentUser.CreateSubKey(APP_REGISTRY_PATH);
 			key.DeleteSubKeyTree("LocationList");
 			key.Close();
 		}
@@ -1359,7 +1355,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 					{
 						try
 						{
-							DateTime startTime	= DateTime.Parse(this.cboStartTime.Text);
+							DateTime.Parse(this.cboStartTime.Text);
 						}
 						catch
 						{
@@ -1371,7 +1367,7 @@ namespace Infragistics.Win.UltraWinSchedule.Samples
 						}
 						try
 						{
-							DateTime endTime	= DateTime.Parse(this.cboEndTime.Text);
+							DateTime.Parse(this.cboEndTime.Text);
 						}
 						catch
 						{
